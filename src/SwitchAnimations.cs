@@ -1,0 +1,26 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class SwitchAnimations : MonoBehaviour
+{
+    public Image StartButtonImage;
+    public Button StartButton;
+    public Animator animator;
+
+    public void Start()
+    {
+        StartCoroutine(ABCD());
+    }
+
+    /// <summary>
+    /// Reveals the start button and its image one second after Start.
+    /// </summary>
+    public IEnumerator ABCD()
+    {
+        yield return new WaitForSeconds(1);
+
+        StartButtonImage.gameObject.SetActive(true);
+        StartButton.gameObject.SetActive(true);
+    }
+}
