@@ -1,4 +1,4 @@
-using AdinCube;
+using static AdinCube;
 using UnityEngine;
 
 public class AdsInitialize : MonoBehaviour

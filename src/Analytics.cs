@@ -63,8 +63,7 @@ public class Analytics : MonoBehaviour
         // Add throws if option is null.
         MainEvent.Add(option, comment);
 
-        // This concatenates the dictionary's type name, not its entries.
-        Debug.Log("Flurry Analytics - Screen --> " + title + MainEvent);
+        Debug.Log("Flurry Analytics - Screen --> " + title + " " + option + ": " + comment);
 
         FlurryAnalytics.logEvent(title, MainEvent);
     }

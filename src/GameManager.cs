@@ -1,7 +1,7 @@
 using UnityEngine.Events;
 using UnityEngine.UI;
 using UnityEngine;
-using AdinCube;
+using static AdinCube;
 
 
 public class GameManager : MonoBehaviour
