@@ -18,7 +18,6 @@ public static class Program
         Player.Run(60);
         Debug.Log("Interstitials by " + Player.time + " s: " + AdinCube.Interstitial.shown);
         Object.FindObjectOfType<AdsInitialize>().HideBanner();
-        Debug.Log("Second Analytics removed itself: " + !new GameObject().AddComponent<Analytics>());
         game.ExitGame();
         Player.Run(60);
         Debug.Log("Quit at " + Player.time + " s");
@@ -27,8 +26,8 @@ public static class Program
     public static GameManager Build(string[] args)
     {
         new GameObject().AddComponent<Analytics>().propertyID = args[0];
-        Player.SetField(new GameObject().AddComponent<AdsInitialize>(), "_appKey", args[1]);
         Player.SetField(new GameObject().AddComponent<AddsShower>(), "_topBanner", args[2] == "top");
+        Player.SetField(new GameObject().AddComponent<AdsInitialize>(), "_appKey", args[1]);
         GameManager game = new GameObject().AddComponent<GameManager>();
         game.Screen1 = new GameObject();
         game.Screen2 = new GameObject(false);

@@ -6,7 +6,7 @@ public class AdsInitialize : MonoBehaviour
     [SerializeField]
     private string _appKey;
 
-    private void Start() {
+    private void Awake() {
         
         // The key must be set before the interstitial is initialised.
         AdinCube.SetAndroidAppKey(_appKey);

@@ -27,7 +27,7 @@ public static class AdinCube
 
         public static void Load(Size size, Position position) { }
 
-        public static void Show(Size size, Position position) => Console.WriteLine("AdinCube - banner " + (shown = size + " at " + position));
+        public static void Show(Size size, Position position) => Console.WriteLine("AdinCube - banner " + (shown = appKey == null ? null : size + " at " + position));
 
         public static void Hide()
         {

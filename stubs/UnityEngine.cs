@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: the members the scripts call; Player plays the player's part.
+// A plain stand-in for the Unity engine; Player plays the player's part.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,12 +27,11 @@ public class GameObject : Object
 
     public void SetActive(bool value) => activeSelf = value;
 
-    // Awake runs at once, Start before the next frame, as in Unity.
+    // Awake, then Start, runs before the next frame, as when a scene loads.
     public T AddComponent<T>() where T : Component, new()
     {
         T component = new T { gameObject = this };
         Player.scene.Add(component);
-        Player.Call(component, "Awake");
         Player.starting.Add(component);
         return component;
     }
@@ -78,7 +77,7 @@ public static class Player
     internal static List<Component> starting = new();
     static List<(float due, IEnumerator routine)> waiting = new();
 
-    // Runs pending Starts, then coroutines falling due within seconds, until Quit.
+    // Runs pending Awakes and Starts, then coroutines falling due within seconds, until Quit.
     public static void Run(float seconds)
     {
         float end = time + seconds;
@@ -86,7 +85,8 @@ public static class Player
         {
             List<Component> started = starting.FindAll(c => c);
             starting.Clear();
-            started.ForEach(c => Call(c, "Start"));
+            started.ForEach(c => Call(c, "Awake"));
+            started.FindAll(c => c).ForEach(c => Call(c, "Start"));
             var next = waiting.OrderBy(w => w.due).FirstOrDefault();
             if (next.routine == null || next.due > end)
             {

@@ -11,6 +11,7 @@ public class Tests
     void Play(string banner = "top")
     {
         Player.Clear();
+        AdinCube.appKey = null;
         game = Program.Build(new[] { "key", "app", banner });
         Player.Run(0);
     }
