@@ -10,13 +10,13 @@ public class SwitchAnimations : MonoBehaviour
 
     public void Start()
     {
-        StartCoroutine(ABCD());
+        StartCoroutine(ShowStartButton());
     }
 
     /// <summary>
     /// Reveals the start button and its image one second after Start.
     /// </summary>
-    public IEnumerator ABCD()
+    public IEnumerator ShowStartButton()
     {
         yield return new WaitForSeconds(1);
 
